@@ -1,0 +1,7 @@
+namespace ScreenRotator
+{
+    internal enum ChangeDisplaySettingsFlags
+    {
+        CDS_NONE = 0
+    }
+}
