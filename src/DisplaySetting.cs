@@ -36,7 +36,7 @@ namespace ScreenRotator
             lpDisplayDevice.cb = Marshal.SizeOf(lpDisplayDevice);
             for (uint index = 0; index < 10U; ++index)
             {
-                if (DisplaySetting.EnumDisplayDevices((string)null, index, ref lpDisplayDevice, 0U) && ((int)lpDisplayDevice.StateFlags & 4) == 4)
+                if (DisplaySetting.EnumDisplayDevices(null, index, ref lpDisplayDevice, 0U) && (lpDisplayDevice.StateFlags & 4) == 4)
                     break;
             }
             DisplaySetting.EnumDisplaySettings(lpDisplayDevice.DeviceName, -1, ref devMode);
@@ -52,7 +52,7 @@ namespace ScreenRotator
             lpDisplayDevice.cb = Marshal.SizeOf(lpDisplayDevice);
             for (uint index = 0; index < 10U; ++index)
             {
-                if (DisplaySetting.EnumDisplayDevices((string)null, index, ref lpDisplayDevice, 0U) && ((int)lpDisplayDevice.StateFlags & 4) == 4)
+                if (DisplaySetting.EnumDisplayDevices(null, index, ref lpDisplayDevice, 0U) && (lpDisplayDevice.StateFlags & 4) == 4)
                     break;
             }
             if (!DisplaySetting.EnumDisplaySettings(lpDisplayDevice.DeviceName, -1, ref devMode))
