@@ -39,13 +39,13 @@ namespace ScreenRotator
                 if (DisplaySetting.EnumDisplayDevices(null, index, ref lpDisplayDevice, 0U) && (lpDisplayDevice.StateFlags & 4) == 4)
                     break;
             }
-            DisplaySetting.EnumDisplaySettings(lpDisplayDevice.DeviceName, -1, ref devMode);
+            DisplaySetting.EnumDisplaySettings(lpDisplayDevice.DeviceName, ENUM_CURRENT_SETTINGS, ref devMode);
             return devMode.dmDisplayOrientation;
         }
 
         public static bool SetOrientation(int orientation)
         {
-            if (orientation < 0 || orientation > 3)
+            if (orientation < DMDO_DEFAULT || orientation > DMDO_270)
                 return false;
             DISPLAY_DEVICE lpDisplayDevice = new DISPLAY_DEVICE();
             DEVMODE devMode = new DEVMODE();
@@ -55,7 +55,7 @@ namespace ScreenRotator
                 if (DisplaySetting.EnumDisplayDevices(null, index, ref lpDisplayDevice, 0U) && (lpDisplayDevice.StateFlags & 4) == 4)
                     break;
             }
-            if (!DisplaySetting.EnumDisplaySettings(lpDisplayDevice.DeviceName, -1, ref devMode))
+            if (!DisplaySetting.EnumDisplaySettings(lpDisplayDevice.DeviceName, ENUM_CURRENT_SETTINGS, ref devMode))
                 return false;
             devMode.dmDisplayOrientation = orientation;
             return DisplaySetting.ChangeDisplaySettingsEx(lpDisplayDevice.DeviceName, ref devMode, IntPtr.Zero, ChangeDisplaySettingsFlags.CDS_NONE, IntPtr.Zero) == DISP_CHANGE.DISP_CHANGE_SUCCESSFUL;
